@@ -23,11 +23,11 @@ namespace SymeVo.Views
             Device.OpenUri(new Uri("https://www.youtube.com/user/HopeHouseChannel"));
         }
         /// <summary>
-        /// Every preview's button opens this same blog address; the clicked item is not read.
+        /// Opens the clicked preview's own article; the button inherits its card's BlogPreview.
         /// </summary>
         private void ContinueReadingButton_Clicked(object sender, EventArgs e)
         {
-            Device.OpenUri(new Uri("http://blog.hopehouse.example/"));
+            Device.OpenUri(new Uri(((BlogPreview)((Button)sender).BindingContext).Url));
         }
     }
 }

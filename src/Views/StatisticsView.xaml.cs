@@ -18,8 +18,8 @@ namespace SymeVo.Views
 
         void Phone_Tapped(Object sender, EventArgs e)
         {
-            // Opens the dialer through a tel: URI with this one number, whichever card was tapped.
-            Device.OpenUri(new Uri("tel:5555550100"));
+            // Opens the dialer through a tel: URI with the tapped card's own number, without its spaces.
+            Device.OpenUri(new Uri("tel:" + ((Label)sender).Text.Replace(" ", "")));
         }
     }
 }
