@@ -30,6 +30,11 @@ namespace Phone
             page is TabbedPage tabs ? Top(tabs.CurrentPage) : page is NavigationPage navigation ? navigation.CurrentPage : page;
 
         /// <summary>
+        /// The navigation stack that back pops: the shown page's, when it has a page under the shown one.
+        /// </summary>
+        NavigationPage BackStack => shown.Parent is NavigationPage navigation && navigation.StackDepth > 1 ? navigation : null;
+
+        /// <summary>
         /// Tells the old page that it disappears and the new one that it appears, then draws the screen.
         /// </summary>
         public void Show()
@@ -47,7 +52,7 @@ namespace Phone
             {
                 output.WriteLine(string.Join(" | ", tabs.Children.Select(page => page == tabs.CurrentPage ? $"[{page.Title}]" : page.Title)));
             }
-            if (shown.Parent is NavigationPage navigation && navigation.StackDepth > 1)
+            if (BackStack != null)
             {
                 output.WriteLine("< back");
             }
@@ -77,9 +82,9 @@ namespace Phone
             {
                 tabs.CurrentPage = tab;
             }
-            else if (line == "back" && shown.Parent is NavigationPage navigation && navigation.StackDepth > 1)
+            else if (line == "back" && BackStack != null)
             {
-                navigation.PopAsync();
+                BackStack.PopAsync();
             }
             else
             {
