@@ -39,7 +39,7 @@ namespace SymeVo.CustomViews
         public static readonly BindableProperty ImageSourceProperty = BindableProperty.Create(
             propertyName: "ImageSource",
             returnType: typeof(string),
-            declaringType: typeof(ImageSource),
+            declaringType: typeof(ImageBox),
             defaultValue: default(string),
             defaultBindingMode: BindingMode.TwoWay);
 
